@@ -2,6 +2,7 @@ using System;
 
 namespace Calrito.Ia.MobiLink.Tools.FbApiWrapper
 {
+    [Serializable]
     public class FbApiException : Exception, IDisposable
     {
         protected short _result;
